@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class XLine : MonoBehaviour {
+
+public GameObject Line;
+
+public GameObject FXef;
+
+// Update is called once per frame
+void Update () {
+		RaycastHit Hit;
+
+		Vector3 temp;
+
+		temp.x = 0.5f;
+		temp.z = 0.5f;
+		
+		if (Physics.Raycast (transform.position, transform.forward, out Hit)) {
+			Debug.DrawLine(transform.position, Hit.point);
+			temp.y = Hit.distance;
+
+			FXef.transform.position=Hit.point;
+			FXef.SetActive(true);
+
+		} else {
+			temp.y = 500;
+			FXef.SetActive(false);
+		}
+		Line.transform.localScale = temp;
+	}
+
+
+}
