@@ -1,4 +1,4 @@
-// An example that does Unity's part: it builds the scene in code, hands on the player's typed input and runs the frames.
+// Does Unity's part: builds the scene in code, hands on the player's typed input and runs the frames.
 using System;
 using System.Linq;
 using UnityEngine;

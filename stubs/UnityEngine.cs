@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the scripts call and what example/ needs to do Unity's part.
+// Stand-in for the Unity engine: only what the scripts and example/ call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,7 +36,6 @@ namespace UnityEngine {
 
 	public struct Bounds {
 		public Vector3 center, size;
-		public Bounds (Vector3 center, Vector3 size) { this.center = center; this.size = size; }
 		public bool IntersectRay (Ray ray) => IntersectRay (ray, out _);
 		public bool IntersectRay (Ray ray, out float distance) {
 			float near = float.MinValue, far = float.MaxValue;
@@ -51,8 +50,8 @@ namespace UnityEngine {
 	}
 
 	public class GameObject {
-		public static List<GameObject> scene = new List<GameObject> ();
-		List<Component> components = new List<Component> ();
+		public static List<GameObject> scene = new ();
+		List<Component> components = new ();
 		public string name;
 		public bool activeSelf = true;
 		public Transform transform;
@@ -99,7 +98,7 @@ namespace UnityEngine {
 	}
 
 	public class Collider : Component {
-		public Bounds bounds => new Bounds (transform.position, transform.localScale);
+		public Bounds bounds => new Bounds { center = transform.position, size = transform.localScale };
 	}
 
 	public class Rigidbody : Component {
@@ -138,7 +137,7 @@ namespace UnityEngine {
 		public static void Quit () { quitting?.Invoke (); }
 	}
 
-	public enum KeyCode { None, Escape = 27 }
+	public enum KeyCode { None, Escape }
 
 	public static class Input {
 		public static KeyCode keyUp;

@@ -8,12 +8,15 @@ public class JobTests {
 
 	[Fact]
 	public void LaserStopsAtTheTargetThenTurnsPastIt () {
+		var output = new System.IO.StringWriter ();
+		System.Console.SetOut (output);
 		Program.Play ("");
 		Assert.Equal (4.5, Program.laser.Line.transform.localScale.y, 2);
 		Assert.True (Shown ("laser fx") && Shown ("wood step 2"));
 		for (int i = 0; i < 10; i++) Program.Play ("");
 		Assert.Equal (500, Program.laser.Line.transform.localScale.y);
 		Assert.False (Shown ("laser fx"));
+		Assert.Equal ("(0, 1, 0)\ntarget plays hit\n", output.ToString ());
 	}
 
 	[Fact]

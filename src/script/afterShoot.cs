@@ -14,7 +14,7 @@ public class afterShoot : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (transform.collider.bounds.IntersectRay (shoot.rayLaser)&&shoot.isShoot) {
+		if (transform.collider.bounds.IntersectRay (shoot.rayLaser)&&shoot.isShoot&&!woodStep2.activeSelf) {
 			Debug.Log(shoot.rayLaser.origin);
 			line1.SetActive(true);
 			line2.SetActive(true);
