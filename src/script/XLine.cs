@@ -10,23 +10,23 @@ public GameObject FXef;
 void Update () {
 		RaycastHit Hit;
 
-		Vector3 temp;
+		Vector3 scale;
 
-		temp.x = 0.5f;
-		temp.z = 0.5f;
+		scale.x = 0.5f;
+		scale.z = 0.5f;
 		
 		if (Physics.Raycast (transform.position, transform.forward, out Hit)) {
 			Debug.DrawLine(transform.position, Hit.point);
-			temp.y = Hit.distance;
+			scale.y = Hit.distance;
 
 			FXef.transform.position=Hit.point;
 			FXef.SetActive(true);
 
 		} else {
-			temp.y = 500;
+			scale.y = 500;
 			FXef.SetActive(false);
 		}
-		Line.transform.localScale = temp;
+		Line.transform.localScale = scale;
 	}
 
 
