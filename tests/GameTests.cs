@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
-	public JobTests () { Program.Load (); }
+public class GameTests {
+	public GameTests () { Program.Load (); }
 
 	static bool Shown (string name) => GameObject.Find (name) != null;
 
